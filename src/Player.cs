@@ -720,8 +720,8 @@ namespace drateren.Plugins
             // Copying BaseAddress means the copy's attribute reads and writes address the same
             // record as the source player.
             obj.BaseAddress = this.BaseAddress;
-            obj.LMFData = this.LMFData;
-            obj.RMFData = this.RMFData;
+            obj.LMF = this.LMF;
+            obj.RMF = this.RMF;
 				obj.CB = this.CB;
 				obj.CF = CF;
 				obj.ControlBall = ControlBall;
@@ -805,12 +805,17 @@ namespace drateren.Plugins
 				obj.UnusedFootExact = UnusedFootExact;
 				obj.UnusedFootUse = UnusedFootUse;
 				obj.UsedFeet = this.UsedFeet;
-				obj.LBData = this.LBData;
-            obj.RBData = this.RBData;
+				obj.LB = this.LB;
+            obj.RB = this.RB;
             obj.WillPower = WillPower;
-            obj._进攻意识 = this._进攻意识;
-            obj._防守意识 = this._防守意识;
-            obj.竞技状态 = this.竞技状态;
+            obj._进攻意识.Value = this._进攻意识.Value;
+            obj._防守意识.Value = this._防守意识.Value;
+            obj.CMF = this.CMF;
+            obj.LWF = this.LWF;
+            obj.RWF = this.RWF;
+            obj.注册位置 = this.注册位置;
+            obj.Team = this.Team;
+            obj.NameAddress = this.NameAddress;
             return obj;
         }
 
@@ -821,10 +826,8 @@ namespace drateren.Plugins
         /// <returns></returns>
         private List<byte> GetName(int addr)
         {
-            // Collects bytes until it has added a zero byte or 30 bytes. The terminating zero
-            // stays in the list: for "AB" followed by 0, it returns three bytes. The decoded
-            // string then ends with a NUL character, unless the 30-byte cap stopped the loop
-            // first.
+            // Collects bytes until it reads a zero byte or has 30 bytes. The terminating zero
+            // is not kept: for "AB" followed by 0, it returns two bytes.
             byte b = 0;
             var arr = new List<byte>(10);
             var count = 0;
@@ -832,6 +835,7 @@ namespace drateren.Plugins
             {
                 // One byte per call; the cast keeps the low 8 bits of the int the reader returns.
                 b = (byte)MemoryOperator.ReadMemoryValue(addr, GameName, 1);
+                if (b == 0) break;
                 arr.Add(b);
                 addr += 1;
                 count += 1;
@@ -849,6 +853,7 @@ namespace drateren.Plugins
             // values through LoadComboBox.
             LoadTeam();
             LoadBaseAttributes();
+            LoadHiddenAttr();
             LoadName();
             LoadNation();
             LoadSkills();
@@ -1098,6 +1103,7 @@ namespace drateren.Plugins
             // own bits, so they combine. For example, SaveBaseAttributes keeps bit 7 of the rating
             // bytes, and SavePosition, running later, rereads them and sets only bit 7.
             SaveBaseAttributes();
+            SaveHiddenAttr();
             SaveName();
             SaveNation();
             SaveSkills();

@@ -1,0 +1,11 @@
+namespace drateren.Plugins
+{
+    /// <summary>
+    /// 惯用脚
+    /// </summary>
+    public enum UsedFeet
+    {
+        Right,
+        Left
+    }
+}
