@@ -839,7 +839,7 @@ namespace drateren.Plugins
                 arr.Add(b);
                 addr += 1;
                 count += 1;
-            } while (b != 0 && count < 30);
+            } while (count < 30);
             return arr;
         }
 
