@@ -967,8 +967,8 @@ namespace drateren.Plugins
         /// </summary>
         private void LoadNation()
         {
-            // Reads two bytes but keeps only the low one, so Nation is 0–255 after loading.
-            this.Nation = ReadMemory(BaseAddress + NationData.Address, 2) & 255;
+            // Reads the whole 16-bit word, the same two bytes SaveNation writes back.
+            this.Nation = ReadMemory(BaseAddress + NationData.Address, 2);
         }
 
         /// <summary>
@@ -1532,7 +1532,7 @@ namespace drateren.Plugins
         }
 
         /// <summary>
-        /// Holds 0–255 after Load; SaveNation writes the full value as two bytes.
+        /// Holds 0–65535 after Load; SaveNation writes the full value as two bytes.
         /// </summary>
         public int Nation { get { return NationData.Value; } set { NationData.Value = value; } }
 

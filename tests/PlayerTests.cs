@@ -80,7 +80,7 @@ namespace drateren.Tests
         {
             var record = NewRecord("Zé Costa", "COSTA");
             record[0] = 0x34; record[1] = 0x12;            // team
-            record[Base - 10] = 45; record[Base - 9] = 1;   // nation, low byte only
+            record[Base - 10] = 45; record[Base - 9] = 1;   // nation 0x12D
             record[Base - 8] = 0x5F; record[Base - 7] = 0xEB; // total 90 in bits 5-12 of 0xEB5F
             record[Base - 6] = 0x80 | 29;                   // age
             record[Base - 1] = 0x93;                        // 注册位置 9
@@ -96,7 +96,7 @@ namespace drateren.Tests
             var player = LoadRecord(record);
 
             Assert.Equal(0x1234, player.Team);
-            Assert.Equal(45, player.Nation);
+            Assert.Equal(0x12D, player.Nation);
             Assert.Equal(90, player.Total);
             Assert.Equal(29, player.Age);
             Assert.Equal(9, player.注册位置);
