@@ -1088,10 +1088,10 @@ namespace drateren.Plugins
             注册位置 = b;
         }
 
-        private int ReadMemory(int addr, int bit = 4)
+        private int ReadMemory(int addr, int size = 4)
         {
             // The default width is 4 bytes, but every call in this class passes 1 or 2.
-            return MemoryOperator.ReadMemoryValue(addr, GameName, bit);
+            return MemoryOperator.ReadMemoryValue(addr, GameName, size);
         }
 
         /// <summary>
