@@ -871,25 +871,17 @@ namespace drateren.Plugins
             // For each BasicAttr entry, reads one byte and drops bit 7. For example, 0xCB gives a
             // rating of 0x4B = 75; the set top bit is a flag that LoadPosition or another loader
             // reads on its own.
-            int tempAddress;
-            DataValue<int> d;
             foreach (var dataValue in BasicAttr)
             {
-                d = dataValue;
-                tempAddress = BaseAddress + d.Address;
-                // tempAddress is reused here to hold the masked byte value, not an address.
-                tempAddress = MemoryOperator.ReadMemoryValue(tempAddress, GameName, 1) & 127;
-                d.Value = tempAddress;
+                dataValue.Value = MemoryOperator.ReadMemoryValue(BaseAddress + dataValue.Address, GameName, 1) & 127;
             }
 
-            tempAddress = BaseAddress + _TotalData.Address;
             // Reads two bytes at BaseAddress - 8; the shift and mask on the next line take bits
             // 5–12.
-            var total = (ushort)MemoryOperator.ReadMemoryValue(tempAddress, GameName, 2);
+            var total = (ushort)MemoryOperator.ReadMemoryValue(BaseAddress + _TotalData.Address, GameName, 2);
             // For example, the word 0x0B40 (2880) shifted right by 5 is 90, and & 255 leaves 90.
             // Bits 0–4 and 13–15 of the word are ignored.
-            total = (ushort)((total >> 5) & 255);
-            Total = total;
+            Total = (total >> 5) & 255;
             // The combo-box values are loaded here, so callers get them through LoadBaseAttributes
             // rather than calling Load a second time.
             LoadComboBox();
@@ -1118,12 +1110,10 @@ namespace drateren.Plugins
         {
             var tempAddress = 0;
             var tempValue = 0;
-            DataValue<int> d;
             foreach (var dataValue in BasicAttr)
             {
-                d = dataValue;
-                tempAddress = BaseAddress + d.Address;
-                tempValue = d.Value;
+                tempAddress = BaseAddress + dataValue.Address;
+                tempValue = dataValue.Value;
                 // Merges the stored rating with the current bit 7 so that position and trait flags
                 // survive. Ratings are expected in 0–127; a larger value would set bit 7 itself.
                 tempValue |= MemoryOperator.ReadMemoryValue(tempAddress, GameName, 1) & 128;
