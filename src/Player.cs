@@ -828,13 +828,12 @@ namespace drateren.Plugins
         {
             // Collects bytes until it reads a zero byte or has 30 bytes. The terminating zero
             // is not kept: for "AB" followed by 0, it returns two bytes.
-            byte b = 0;
             var arr = new List<byte>(10);
             var count = 0;
             do
             {
                 // One byte per call; the cast keeps the low 8 bits of the int the reader returns.
-                b = (byte)MemoryOperator.ReadMemoryValue(addr, GameName, 1);
+                var b = (byte)MemoryOperator.ReadMemoryValue(addr, GameName, 1);
                 if (b == 0) break;
                 arr.Add(b);
                 addr += 1;
@@ -969,10 +968,9 @@ namespace drateren.Plugins
         private void LoadPosition()
         {
             var datas = BuildPositions();
-            Data<bool> data;
             for (var i = 0; i < datas.Length; i++)
             {
-                data = datas[i];
+                var data = datas[i];
                 // A position is true only when bit 7 is set; the rating bits below it do not
                 // affect the result.
                 data.Value = (ReadMemory(BaseAddress + data.Address, 1) & 128) == 128;
@@ -1165,15 +1163,12 @@ namespace drateren.Plugins
         {
             // Rereads each trait byte and sets or clears only bit 7, so the rating in the low 7
             // bits stays as it is in memory.
-            var tempAddress = 0;
-            var tempValue = 0;
-            Data<bool> data;
             var datas = BuildHiddenAttributes();
             for (var i = 0; i < datas.Length; i++)
             {
-                data = datas[i];
-                tempAddress = BaseAddress + data.Address;
-                tempValue = ReadMemory(tempAddress, 1);
+                var data = datas[i];
+                var tempAddress = BaseAddress + data.Address;
+                var tempValue = ReadMemory(tempAddress, 1);
                 if (data.Value)
                 {
                     tempValue |= 128;
@@ -1228,10 +1223,9 @@ namespace drateren.Plugins
         private void SavePosition()
         {
             var datas = BuildPositions();
-            Data<bool> data;
             for (var i = 0; i < datas.Length; i++)
             {
-                data = datas[i];
+                var data = datas[i];
                 var addr = BaseAddress + data.Address;
                 var value = ReadMemory(addr, 1);
                 // Sets or clears only bit 7; the rating in the low bits is taken from the fresh
@@ -1386,15 +1380,13 @@ namespace drateren.Plugins
             // Expands the low count bits of value into a list, with entry i = bit i. For example,
             // value 5 with count 7 gives true, false, true, then four false.
             var list = new List<bool>(count);
-            var y = 0;
-            var z = 1;
             for (var i = 0; i < count; i++)
             {
                 // Math.Pow returns a double; for these small exponents the cast to int gives the
                 // exact power of two.
-                z = (int)Math.Pow(2, i);
-                y = (value & z) >> i;
-                list.Add(y == 1);
+                var mask = (int)Math.Pow(2, i);
+                var bit = (value & mask) >> i;
+                list.Add(bit == 1);
             }
             return list;
         }
@@ -1408,14 +1400,14 @@ namespace drateren.Plugins
         {
             // The inverse of 连续的复选框: each true at index i adds 2^i, so true, false, true gives 5.
             // Bits past the end of the list are written as zero.
-            var temper = 0;
+            var value = 0;
             for (var i = 0; i < list.Count; i++)
             {
                 var b = list[i];
                 if (!b) continue;
-                temper += (int)Math.Pow(2, i);
+                value += (int)Math.Pow(2, i);
             }
-            MemoryOperator.WriteMemoryValue(addr, GameName, temper, 1);
+            MemoryOperator.WriteMemoryValue(addr, GameName, value, 1);
         }
 
         private void 写与80值(int addr, bool appendOrCancel)
