@@ -1127,7 +1127,7 @@ namespace drateren.Plugins
         }
 
         /// <summary>
-        /// 加载下拉框
+        /// 保存下拉框
         /// </summary>
         private void SaveComboBox()
         {
@@ -1157,7 +1157,7 @@ namespace drateren.Plugins
         }
 
         /// <summary>
-        /// 加载隐藏打法
+        /// 保存隐藏打法
         /// </summary>
         private void SaveHiddenAttr()
         {
